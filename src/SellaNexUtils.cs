@@ -1,4 +1,4 @@
-namespace Soldemex
+namespace Soldemex.Api
 {
     #region SOLDEMEX API Utilities
     public static class SellaNexUtils
