@@ -762,3 +762,253 @@ void Catalog(int nUnit, const char *szPrefix, const char *szVersion, const char 
     for (int k = 0, m = 0; k < nvars; k++)
         if (!strncmp(vars[k].name, p, strlen(p))) sets(a, ++m, vars[k].name);
 }
+
+/* ---- compartments (Cp), geometry (Gm) and topology (Top): the store rule ---- */
+
+double Cpgvol(const char *szName, const char *szDevice, double fVol, double fTrim, double fHeel,
+    const char *szRed, const char *szOpt, int *pnIerr)
+{ return RULE("rssfffssE", szName, szDevice, fVol, fTrim, fHeel, szRed, szOpt, pnIerr).r; }
+
+double Cpvarred(const char *szName, double fFill)
+{ return RULE("rsf", szName, fFill).r; }
+
+double Cpvolg(const char *szName, const char *szDevice, double fGauge, double fTrim, double fHeel,
+    const char *szRed, const char *szOpt, int *pnIerr)
+{ return RULE("rssfffssE", szName, szDevice, fGauge, fTrim, fHeel, szRed, szOpt, pnIerr).r; }
+
+void Gmareadata(const char *szName, double *pfArea, double *pfCgx, double *pfCgy, double *pfCgz, int *pnIerr)
+{ RULE("sFFFFE", szName, pfArea, pfCgx, pfCgy, pfCgz, pnIerr); }
+
+void Gmbbox(const char *szName, double *pfBox, int *pnIerr)
+{ RULE("sD#E", szName, pfBox, 6, pnIerr); }
+
+int Gmboundary(const char *szName, int nBnr, const char *szRname, const char *szOpt, int *pnIerr)
+{ return RULE("rsnssE", szName, nBnr, szRname, szOpt, pnIerr).r; }
+
+int Gmbranches(const char *szName, int *pnIerr)
+{ return RULE("rsE", szName, pnIerr).r; }
+
+void Gmcalcsect(const char *szName, const char *szRname, const char *szOpt, int *pnIerr)
+{ RULE("sssE", szName, szRname, szOpt, pnIerr); }
+
+void Gmclear(const char *szOpt)
+{ RULE("s", szOpt); }
+
+void Gmclose(const intptr_t *pnLw)
+{ RULE("i#", pnLw, 1); }
+
+void Gmconnections(const char *szName, const char *szSet, void *nList, void *nSpec, int nBnr, void *nWork,
+    const char *szOpt, int *pnIerr)
+{ RULE("ssppnpsE", szName, szSet, nList, nSpec, nBnr, nWork, szOpt, pnIerr); }
+
+int Gmconnline(const char *szName, const char *szNname, const char *szRname, void *nWork, const char *szOpt,
+    int *pnIerr)
+{ return RULE("rssspsE", szName, szNname, szRname, nWork, szOpt, pnIerr).r; }
+
+void Gmconntype(const char *szName, const char *szNname, int *pnSide, int *pnBnr, void *nWork,
+    const char *szOpt, int *pnIerr)
+{ RULE("ssNNpsE", szName, szNname, pnSide, pnBnr, nWork, szOpt, pnIerr); }
+
+void Gmcurvedata(const char *szName, int nBranch, const char *szSel, const double *pfK, int nNk, double *pfD,
+    int *pnNd, int nNdmax, int *pnIerr)
+{ RULE("snsa#nD#NnE", szName, nBranch, szSel, pfK, nNk, nNk, pfD, nNdmax, pnNd, nNdmax, pnIerr); }
+
+void Gmcurvedir(const char *szName, double fPp, double *pfVn, int *pnIerr)
+{ RULE("sfD#E", szName, fPp, pfVn, 3, pnIerr); }
+
+void Gmdata(const intptr_t *pnLw, double *pfRt, int nMr, int *pnNr, int nSel, int nOpt)
+{ RULE("i#D#nNnn", pnLw, 1, pfRt, nMr, nMr, pnNr, nSel, nOpt); }
+
+long long Gmdate(const char *szName, const char *szOpt, int *pnIerr)
+{ return RULE("rssE", szName, szOpt, pnIerr).r; }
+
+void Gmgetcurve(const char *szName, int nBranch, double *pfX, double *pfY, double *pfZ, int *pnNp, int nNmax,
+    int *pnIerr)
+{ RULE("snD#D#D#NnE", szName, nBranch, pfX, nNmax, pfY, nNmax, pfZ, nNmax, pnNp, nNmax, pnIerr); }
+
+void Gmgetfacet(double *pfX, double *pfY, double *pfZ, int *pnNp, int nNmax, double *pfVn, int *pnHcode)
+{ RULE("D#D#D#NnD#N", pfX, nNmax, pfY, nNmax, pfZ, nNmax, pnNp, nNmax, pfVn, 3, pnHcode); }
+
+int Gmgetfacsurf(const char *szName, const char *szRname, double fTol, double fPtol, const char *szOpt,
+    int *pnIerr)
+{ return RULE("rssffsE", szName, szRname, fTol, fPtol, szOpt, pnIerr).r; }
+
+void Gmgetpcurve(const char *szName, int nBranch, double *pfU, double *pfV, int *pnNp, int *pnAxis,
+    double *pfQ, int nNmax, int *pnIerr)
+{ RULE("snD#D#NNFnE", szName, nBranch, pfU, nNmax, pfV, nNmax, pnNp, pnAxis, pfQ, nNmax, pnIerr); }
+
+void Gmgetplane(const char *szName, int *pnPlane, double *pfVn, double *pfQ, const char *szOpt, int *pnIerr)
+{ RULE("sND#FsE", szName, pnPlane, pfVn, 3, pfQ, szOpt, pnIerr); }
+
+void Gmgetpoint(const char *szName, double *pfX, double *pfY, double *pfZ, int *pnIerr)
+{ RULE("sD#D#D#E", szName, pfX, 1, pfY, 1, pfZ, 1, pnIerr); }
+
+int Gmgsection(const char *szName, const double *pfVn, double fD, const char *szRname, const char *szOpt,
+    int *pnIerr)
+{ return RULE("rsa#fssE", szName, pfVn, 3, fD, szRname, szOpt, pnIerr).r; }
+
+int Gmibc(const char *szName1, const char *szName2, double *pfX, double *pfY, double *pfZ, double *pfPp1,
+    double *pfPp2, int nNmax, double fTol, const char *szOpt, int *pnIerr)
+{ return RULE("rssD#D#D#D#D#nfsE", szName1, szName2, pfX, nNmax, pfY, nNmax, pfZ, nNmax, pfPp1, nNmax, pfPp2,
+    nNmax, nNmax, fTol, szOpt, pnIerr).r; }
+
+void Gminitfacets(const char *szName, double fPtol, const char *szOpt, int *pnIerr)
+{ RULE("sfsE", szName, fPtol, szOpt, pnIerr); }
+
+void Gmitem(const intptr_t *pnLw, int nItem, intptr_t *pnIt, double *pfRt, int *pnIerr)
+{ RULE("i#nI#D#E", pnLw, 1, nItem, pnIt, 1, pfRt, 1, pnIerr); }
+
+void Gmopen(const char *szName, void *nGmopt, intptr_t *pnLw, int *pnType, int *pnNitem)
+{ RULE("spI#NN", szName, nGmopt, pnLw, 1, pnType, pnNitem); }
+
+void Gmopt(const char *szId, int nNid, const double *pfR, int nNr, const char *szS, int nNs, void **pnGmopt,
+    int nMode)
+{ RULE("sna#nsnpn", szId, nNid, pfR, nNr, nNr, szS, nNs, *pnGmopt, nMode); }
+
+int Gmornt(const char *szName, int *pnIerr)
+{ return RULE("rsE", szName, pnIerr).r; }
+
+void Gmownersurface(const char *szName, char *pszOwner, int *pnTransf, const char *szOpt, int *pnIerr)
+{ RULE("sS#NsE", szName, pszOwner, 1024, pnTransf, szOpt, pnIerr); }
+
+int Gmpointoncurve(const char *szName, int nAxis, double fCoord, int nNr, double *pfX, double *pfY,
+    double *pfZ, double *pfPp, int *pnIerr)
+{ return RULE("rsnfnD#D#D#D#E", szName, nAxis, fCoord, nNr, pfX, nNr, pfY, nNr, pfZ, nNr, pfPp, nNr,
+    pnIerr).r; }
+
+void Gmreadcurve(const char *szName, const char *szOpt, int *pnState)
+{ RULE("ssN", szName, szOpt, pnState); }
+
+void Gmscurve(const char *szSname, const char *szCname, const char *szRname, const char *szOpt, int *pnIerr)
+{ RULE("ssssE", szSname, szCname, szRname, szOpt, pnIerr); }
+
+int Gmsection(const char *szName, int nAxis, double fCoord, const char *szRname, const char *szOpt,
+    int *pnIerr)
+{ return RULE("rsnfssE", szName, nAxis, fCoord, szRname, szOpt, pnIerr).r; }
+
+int Gmtocircles(const char *szName, int nBnr, double *pfU, double *pfV, double *pfH, int nNmax, double fTol,
+    const char *szOpt, int *pnIerr)
+{ return RULE("rsnD#D#D#nfsE", szName, nBnr, pfU, nNmax, pfV, nNmax, pfH, nNmax, nNmax, fTol, szOpt,
+    pnIerr).r; }
+
+double Gmtol(double fTol)
+{ return RULE("rf", fTol).r; }
+
+void Gmtype(const char *szName, const char *szOpt, char *pszGtype)
+{ RULE("ssS#", szName, szOpt, pszGtype, 32); }
+
+void Gmvoldata(const char *szName, double *pfVol, double *pfCgx, double *pfCgy, double *pfCgz, int *pnIerr)
+{ RULE("sFFFFE", szName, pfVol, pfCgx, pfCgy, pfCgz, pnIerr); }
+
+void Gmwhatcomp(const char *szCollection, double fX, double fY, double fZ, char *pszName, const char *szOpt,
+    int *pnIerr)
+{ RULE("sfffS#sE", szCollection, fX, fY, fZ, pszName, 1024, szOpt, pnIerr); }
+
+void Topadd(const char *szName, const char *szFname, void *nTdescr, double fTol, const char *szOpt,
+    int *pnIerr)
+{ RULE("sspfsE", szName, szFname, nTdescr, fTol, szOpt, pnIerr); }
+
+void Topaddp(void *nTdescr, const char *szName, const double *pfXp, const double *pfYp, const double *pfZp,
+    int nNp, const char *szOpt, int *pnIerr)
+{ RULE("psa#a#a#nsE", nTdescr, szName, pfXp, nNp, pfYp, nNp, pfZp, nNp, nNp, szOpt, pnIerr); }
+
+void Toparea(void *nTdescr, void *nSlist, double *pfArea, double *pfCgx, double *pfCgy, double *pfCgz,
+    int *pnIerr)
+{ RULE("ppFFFFE", nTdescr, nSlist, pfArea, pfCgx, pfCgy, pfCgz, pnIerr); }
+
+void Topbbox(void *nTdescr, void *nSlist, int nInd, double *pfLimits, int *pnIerr)
+{ RULE("ppnD#E", nTdescr, nSlist, nInd, pfLimits, 6, pnIerr); }
+
+int Topconnected(void *nTdescr, void *nSlist, int nInd, const char *szFilter, void *nSlistr, const char *szOpt,
+    int *pnIerr)
+{ return RULE("rppnspsE", nTdescr, nSlist, nInd, szFilter, nSlistr, szOpt, pnIerr).r; }
+
+int Topcount(void *nSlist, int nSel)
+{ return RULE("rpn", nSlist, nSel).r; }
+
+void Topcurve(void *nTdescr, void *nSlist, int nInd, const char *szRname, const char *szOpt, int *pnIerr)
+{ RULE("ppnssE", nTdescr, nSlist, nInd, szRname, szOpt, pnIerr); }
+
+int Topelements(void *nTdescr, const char *szIfilter, const char *szEfilter, void *nEdescr, void **pnList,
+    const char *szOpt, int *pnIerr)
+{ return RULE("rpsspPsE", nTdescr, szIfilter, szEfilter, nEdescr, pnList, szOpt, pnIerr).r; }
+
+int Topfeatures(void *nTdescr, void *nSlist, int nInd, const char *szFilter, void *nFlist, const char *szOpt,
+    int *pnIerr)
+{ return RULE("rppnspsE", nTdescr, nSlist, nInd, szFilter, nFlist, szOpt, pnIerr).r; }
+
+int Topfindelement(void *nTdescr, void *nEdescr, int nOrnt, double fX, double fY, double fZ, const char *szOpt,
+    int *pnIerr)
+{ return RULE("rppnfffsE", nTdescr, nEdescr, nOrnt, fX, fY, fZ, szOpt, pnIerr).r; }
+
+int Topfindsegment(void *nTdescr, void *nCurve, double fK1, double fK2, const char *szFilter, void *nSlist,
+    void *nSlistr, int *pnIndr, const char *szOpt, int *pnIerr)
+{ return RULE("rppffsppNsE", nTdescr, nCurve, fK1, fK2, szFilter, nSlist, nSlistr, pnIndr, szOpt, pnIerr).r; }
+
+void Topfromst(const char *szName, const char *szType, void *nList, void *nTdescr, double fTol,
+    const char *szOpt, int *pnIerr)
+{ RULE("ssppfsE", szName, szType, nList, nTdescr, fTol, szOpt, pnIerr); }
+
+void Topfromsti(const char *szName, const char *szNname, const char *szType, const char *szFilter,
+    void *nTdescr, double fTol, const char *szOpt, int *pnIerr)
+{ RULE("sssspfsE", szName, szNname, szType, szFilter, nTdescr, fTol, szOpt, pnIerr); }
+
+void Topglobal(void *nGdescr, void *nTdescr, const char *szOpt, int *pnIerr)
+{ RULE("ppsE", nGdescr, nTdescr, szOpt, pnIerr); }
+
+int Topglobalnodes(void *nTdescr, void *nSlist, int nInd, void *nNlist, void *nPlist, void *nTlist,
+    const char *szOpt, int *pnIerr)
+{ return RULE("rppnpppsE", nTdescr, nSlist, nInd, nNlist, nPlist, nTlist, szOpt, pnIerr).r; }
+
+int Topinclelement(void *nTd, void *nEd, void *nSlist, int nInd, void *nElist, const char *szOpt, int *pnIerr)
+{ return RULE("rpppnpsE", nTd, nEd, nSlist, nInd, nElist, szOpt, pnIerr).r; }
+
+void Topinit(const char *szName, void *nNset, void *nTdescr, double fTol, const char *szOpt, int *pnIerr)
+{ RULE("sppfsE", szName, nNset, nTdescr, fTol, szOpt, pnIerr); }
+
+void Toplengths(void *nTdescr, void *nSlist, void *nLrec, const char *szOpt, int *pnIerr)
+{ RULE("pppsE", nTdescr, nSlist, nLrec, szOpt, pnIerr); }
+
+void Topneighbor(void *nTd, void *nEd, void *nSlist, int nInd, int *pnElnr, int *pnSegnr, const char *szOpt)
+{ RULE("pppnNNs", nTd, nEd, nSlist, nInd, pnElnr, pnSegnr, szOpt); }
+
+void Topnode(void *nTdescr, void *nSlist, int nInd, double *pfX, double *pfY, double *pfZ, const char *szOpt,
+    int *pnIerr)
+{ RULE("ppnD#D#D#sE", nTdescr, nSlist, nInd, pfX, 1, pfY, 1, pfZ, 1, szOpt, pnIerr); }
+
+void Topnormal(void *nTdescr, void *nSlist, double *pfVx, double *pfVy, double *pfVz, int *pnIerr)
+{ RULE("ppD#D#D#E", nTdescr, nSlist, pfVx, 3, pfVy, 3, pfVz, 3, pnIerr); }
+
+int Topobjects(void *nTdescr, const char *szFilter, void *nList, const char *szOpt, int *pnIerr)
+{ return RULE("rpspsE", nTdescr, szFilter, nList, szOpt, pnIerr).r; }
+
+int Topsection(void *nTd, void *nSlist, int nAxis, double fCoord, const char *szRname, const char *szOpt,
+    int *pnIerr)
+{ return RULE("rppnfssE", nTd, nSlist, nAxis, fCoord, szRname, szOpt, pnIerr).r; }
+
+void Topsegpar(void *nTdescr, void *nSlist, int nInd, void **pnCurve, double *pfK1, double *pfK2,
+    const char *szOpt)
+{ RULE("ppnPD#D#s", nTdescr, nSlist, nInd, pnCurve, pfK1, 1, pfK2, 1, szOpt); }
+
+int Topsegpart(void *nSlist, void *nSlist2, const char *szSel, int nInd)
+{ return RULE("rppsn", nSlist, nSlist2, szSel, nInd).r; }
+
+int Topselect(void *nTdescr, const char *szFilter, void *nSlist, const char *szOpt, int *pnIerr)
+{ return RULE("rpspsE", nTdescr, szFilter, nSlist, szOpt, pnIerr).r; }
+
+int Topselecte(void *nTdescr, void *nSlist, const char *szFilter, void *nSlistr, const char *szOpt,
+    int *pnIerr)
+{ return RULE("rppspsE", nTdescr, nSlist, szFilter, nSlistr, szOpt, pnIerr).r; }
+
+void Topsides(void *nTdescr, void *nSlist, int nOrnt, void *nSrec, const char *szOpt, int *pnIerr)
+{ RULE("ppnpsE", nTdescr, nSlist, nOrnt, nSrec, szOpt, pnIerr); }
+
+void Topsurface(void *nTdescr, void *nSlist, const char *szRname, const char *szOpt, int *pnIerr)
+{ RULE("ppssE", nTdescr, nSlist, szRname, szOpt, pnIerr); }
+
+double Toptol(const char *szTyp, double fTol, void *nTdescr)
+{ return RULE("rsfp", szTyp, fTol, nTdescr).r; }
+
+void Gmacomp(const char *szSet, const char *szSurface, char *pszLsc, char *pszUsc, double fTol,
+    const char *szOpt, int *pnIerr)
+{ RULE("ssS#S#fsE", szSet, szSurface, pszLsc, 1024, pszUsc, 1024, fTol, szOpt, pnIerr); }
