@@ -1012,3 +1012,217 @@ double Toptol(const char *szTyp, double fTol, void *nTdescr)
 void Gmacomp(const char *szSet, const char *szSurface, char *pszLsc, char *pszUsc, double fTol,
     const char *szOpt, int *pnIerr)
 { RULE("ssS#S#fsE", szSet, szSurface, pszLsc, 1024, pszUsc, 1024, fTol, szOpt, pnIerr); }
+
+/* ---- loading conditions (Ld), steel (St), tables (Tab), voyages (Shn) and weather maps (Shnw_) ---- */
+
+int Ldcaldam(const char *szDam)
+{ return RULE("rs", szDam).r; }
+
+void Ldcatdam(void *nList)
+{ RULE("p", nList); }
+
+void Ldcontour(const char *szPlan, const char *szName, void *nCurve, int *pnProj, int *pnNb,
+    const char *szOpt)
+{ RULE("sspNNs", szPlan, szName, nCurve, pnProj, pnNb, szOpt); }
+
+void *Ldcritqnt(const char *szQnt, const char *szOpt)
+{ return RULE("qss", szQnt, szOpt).p; }
+
+void *Lddamqnt(const char *szDam, const char *szQnt)
+{ return RULE("qss", szDam, szQnt).p; }
+
+void Ldexport(const char *szFile, const char *szOpt, int *pnIerr)
+{ RULE("ssE", szFile, szOpt, pnIerr); }
+
+void Ldget(const char *szName, const char *szOpt, int nIerr)
+{ RULE("ssn", szName, szOpt, nIerr); }
+
+void *Ldgetarg(const char *szArg)
+{ return RULE("qs", szArg).p; }
+
+void Ldgete(const char *szName, const char *szOpt, int *pnIerr)
+{ RULE("ssE", szName, szOpt, pnIerr); }
+
+void Ldimport(const char *szFile, const char *szOpt, int *pnIerr)
+{ RULE("ssE", szFile, szOpt, pnIerr); }
+
+void Ldload(const char *szName, const char *szLoad, double fAmount, double fDens, const char *szType,
+    double fCap, const char *szOpt, int *pnIerr)
+{ RULE("ssffsfsE", szName, szLoad, fAmount, fDens, szType, fCap, szOpt, pnIerr); }
+
+void Ldlqnt(const char *szName, const char *szQnt, char *pszSvalue, double *pfRvalue, const char *szOpt,
+    int *pnIerr)
+{ RULE("ssS#FsE", szName, szQnt, pszSvalue, 1024, pfRvalue, szOpt, pnIerr); }
+
+void Ldmass(const char *szName, const char *szLoad, double fMass, double fX, double fY, double fZ,
+    double fXmin, double fXmax, const char *szDes, const char *szOpt, int nIerr)
+{ RULE("ssffffffssn", szName, szLoad, fMass, fX, fY, fZ, fXmin, fXmax, szDes, szOpt, nIerr); }
+
+void Ldnew(const char *szName, const char *szOpt)
+{ RULE("ss", szName, szOpt); }
+
+void *Ldopqnt(const char *szQnt, const char *szOpt, int *pnIerr)
+{ return RULE("qssE", szQnt, szOpt, pnIerr).p; }
+
+void Ldots(const char *szName, const char *szState, double fVlmax, const char *szOpt, int *pnIerr)
+{ RULE("ssfsE", szName, szState, fVlmax, szOpt, pnIerr); }
+
+void Ldperm(const char *szName, double fPerm, const char *szOpt)
+{ RULE("sfs", szName, fPerm, szOpt); }
+
+double Ldqnt(const char *szQnt, const char *szOpt, int *pnIerr)
+{ return RULE("rssE", szQnt, szOpt, pnIerr).r; }
+
+void *Ldrecord(const char *szQnt)
+{ return RULE("qs", szQnt).p; }
+
+void Ldsetarg(const char *szArg, const char *szValue, const char *szOpt)
+{ RULE("sss", szArg, szValue, szOpt); }
+
+double Ldsqnt(const char *szQnt, const char *szOpt, int *pnIerr)
+{ return RULE("rssE", szQnt, szOpt, pnIerr).r; }
+
+void Ldsqntx(const char *szQnt, void **pnArec, void **pnFrec, const char *szOpt, int *pnIerr)
+{ RULE("sPPsE", szQnt, pnArec, pnFrec, szOpt, pnIerr); }
+
+void Ldstqnt(const char *szQnt, void **pnArec, void **pnFrec, const char *szOpt, int *pnIerr)
+{ RULE("sPPsE", szQnt, pnArec, pnFrec, szOpt, pnIerr); }
+
+double Ldvcorrf(const char *szTable, double fDens, double fTemp, double fAlfa, const char *szOpt)
+{ return RULE("rsfffs", szTable, fDens, fTemp, fAlfa, szOpt).r; }
+
+int Shnclose(const char *szOpt)
+{ return RULE("rs", szOpt).r; }
+
+int Shngetvc(const char *szCitim, const char *szClat, const char *szClon, char *pszCvc, char *pszCpscu,
+    const char *szOpt)
+{ return RULE("rsssS#S#s", szCitim, szClat, szClon, pszCvc, 1024, pszCpscu, 1024, szOpt).r; }
+
+int Shngetvoydata(const char *szQuantity, char *pszValue, const char *szOpt)
+{ return RULE("rsS#s", szQuantity, pszValue, 1024, szOpt).r; }
+
+int Shngetwpdata(int nWp, const char *szQuantity, char *pszValue, const char *szOpt)
+{ return RULE("rnsS#s", nWp, szQuantity, pszValue, 1024, szOpt).r; }
+
+int Shninfovc(char *pszInfo, const char *szOpt)
+{ return RULE("rS#s", pszInfo, 32, szOpt).r; }
+
+int Shninfowe(const char *szCitim, char *pszInfo, const char *szOpt)
+{ return RULE("rsS#s", szCitim, pszInfo, 32, szOpt).r; }
+
+int Shninit(int nWps, const char *szOpt)
+{ return RULE("rns", nWps, szOpt).r; }
+
+int Shnloadvc(const char *szOpt)
+{ return RULE("rs", szOpt).r; }
+
+int Shnloadwe(const char *szOpt)
+{ return RULE("rs", szOpt).r; }
+
+int Shnoptimize(int nArday, int nArtime, int nFrwp, int nTowp, int nPpoints, const char *szOpt)
+{ return RULE("rnnnnns", nArday, nArtime, nFrwp, nTowp, nPpoints, szOpt).r; }
+
+int Shnroptind(int nLine, const char *szOpt)
+{ return RULE("rns", nLine, szOpt).r; }
+
+int Shnsetnasa(int nIzone, const char *szValue, const char *szOpt)
+{ return RULE("rnss", nIzone, szValue, szOpt).r; }
+
+int Shnsetvoydata(const char *szQuantity, const char *szValue, const char *szOpt)
+{ return RULE("rsss", szQuantity, szValue, szOpt).r; }
+
+int Shnsetwpdata(int nWp, const char *szQuantity, const char *szValue, const char *szOpt)
+{ return RULE("rnsss", nWp, szQuantity, szValue, szOpt).r; }
+
+int Shnwelist(const char *szCitim, void **pnRlist, int *pnRsiz, const char *szOpt)
+{ return RULE("rsPNs", szCitim, pnRlist, pnRsiz, szOpt).r; }
+
+int Shnwpnum(const char *szOpt)
+{ return RULE("rs", szOpt).r; }
+
+void *Shnw_colormapdata_settings(void)
+{ return RULE("q").p; }
+
+void Shnw_draw(void *nGen, void *nLevels, void *nColormap)
+{ RULE("ppp", nGen, nLevels, nColormap); }
+
+void *Shnw_leveldata_settings(void)
+{ return RULE("q").p; }
+
+void Shnw_set(void *nDesc, const char *szName, const char *szValue)
+{ RULE("pss", nDesc, szName, szValue); }
+
+void *Shnw_settings(void)
+{ return RULE("q").p; }
+
+void Shnw_set_indexed_data(void *nDesc, int nIndex, const char *szName, const char *szValue)
+{ RULE("pnss", nDesc, nIndex, szName, szValue); }
+
+void Stbbox(const char *szObject, double *pfLimits, int *pnIerr)
+{ RULE("sD#E", szObject, pfLimits, 6, pnIerr); }
+
+void Stgeometry(const char *szObject, const char *szRname, int nAxis, double fQ, const char *szType,
+    const char *szOpt, int *pnIerr)
+{ RULE("ssnfssE", szObject, szRname, nAxis, fQ, szType, szOpt, pnIerr); }
+
+void Stgetlimits(double *pfLimits, int *pnStatus)
+{ RULE("D#E", pfLimits, 6, pnStatus); }
+
+void Stiffenerqnt(void *nList, const char *szQnt, const char *szQual, void *nResults, void **pnResult,
+    const char *szOpt)
+{ RULE("psspPs", nList, szQnt, szQual, nResults, pnResult, szOpt); }
+
+void Stmainqnt(void *nList, const char *szQnt, const char *szQual, void *nResults, void **pnResult,
+    const char *szOpt)
+{ RULE("psspPs", nList, szQnt, szQual, nResults, pnResult, szOpt); }
+
+void Stopeningqnt(void *nList, const char *szQnt, const char *szQual, void *nResults, void **pnResult,
+    const char *szOpt)
+{ RULE("psspPs", nList, szQnt, szQual, nResults, pnResult, szOpt); }
+
+void Stqnt(const char *szId, const char *szQnt, const char *szQual, char *pszSvalue, double *pfRvalue,
+    int *pnIerr)
+{ RULE("sssS#FE", szId, szQnt, szQual, pszSvalue, 1024, pfRvalue, pnIerr); }
+
+int Stselect(const char *szSource, const char *szMcrit, const char *szScrit, const char *szType, void *nList,
+    const char *szOpt, int *pnIerr)
+{ return RULE("rsssspsE", szSource, szMcrit, szScrit, szType, nList, szOpt, pnIerr).r; }
+
+void Stselectmodel(const char *szName, const char *szOpt, int *pnIerr)
+{ RULE("ssE", szName, szOpt, pnIerr); }
+
+void Stsetblock(const char *szName, double fMarg)
+{ RULE("sf", szName, fMarg); }
+
+void Stsetlimits(const double *pfLimits)
+{ RULE("a#", pfLimits, 6); }
+
+void Stshape(const char *szShape, const char *szRname, const char *szOpt, int *pnIerr)
+{ RULE("sssE", szShape, szRname, szOpt, pnIerr); }
+
+void Stsource(const char *szSel, char *pszName)
+{ RULE("sS#", szSel, pszName, 1024); }
+
+double Tabattrr(const char *szTable, const char *szColumn, const char *szKey, int *pnIerr)
+{ return RULE("rsssE", szTable, szColumn, szKey, pnIerr).r; }
+
+void Tabattrs(const char *szTable, const char *szColumn, const char *szKey, char *pszValue, int *pnIerr)
+{ RULE("sssS#E", szTable, szColumn, szKey, pszValue, 1024, pnIerr); }
+
+void Tabclear(const char *szOpt)
+{ RULE("s", szOpt); }
+
+void *Tabcolumn(const char *szTable, const char *szColumn)
+{ return RULE("qss", szTable, szColumn).p; }
+
+int Tabcolumns(const char *szTable)
+{ return RULE("rs", szTable).r; }
+
+void Tabget(const char *szTable, int *pnIerr)
+{ RULE("sE", szTable, pnIerr); }
+
+void Tablechanged(const char *szTable, const char *szOpt, int *pnIerr)
+{ RULE("ssE", szTable, szOpt, pnIerr); }
+
+int Tabparts(const char *szTable, void *nList, const char *szOpt, int *pnIerr)
+{ return RULE("rspsE", szTable, nList, szOpt, pnIerr).r; }
