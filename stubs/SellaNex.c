@@ -283,7 +283,8 @@ static Ret rule(const char *fn, const char *kinds, const char *names, ...)
             Var *v = look(key, 1, &miss);
             ret.r = v ? v->n : 0;
         } else if (returns == 'q') {
-            if (!find(key) || find(key)->kind != 3) setv(key, 3, 0, NULL, newarr(0, 0));
+            Var *v = find(key);
+            if (!v || v->kind != 3) setv(key, 3, 0, NULL, newarr(0, 0));
             ret.p = find(key)->p;
         }
         code = miss ? 2 : 0;
