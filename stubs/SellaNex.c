@@ -186,10 +186,9 @@ typedef union { int n; double f; void *p; } Arg;
 
 static Var *look(const char *key, int kind, int *miss)
 {
-    Var *v = find(key);
-    if (v && v->kind == kind) return v;
-    ++*miss;
-    return NULL;
+    Var *v = getv(key, kind);
+    *miss += !v;
+    return v;
 }
 
 /*
