@@ -75,9 +75,9 @@ namespace Soldemex.Api
         {
             get
             {
-                // CompareExchange with the field as both value and comparand never changes it; it
+                // CompareExchange with null as both value and comparand never changes the field; it
                 // serves only as an atomic read of the owner thread.
-                return System.Threading.Interlocked.CompareExchange(ref g_soldemexNativeThread, g_soldemexNativeThread, g_soldemexNativeThread);
+                return System.Threading.Interlocked.CompareExchange(ref g_soldemexNativeThread, null, null);
             }
         }
 
